@@ -82,7 +82,7 @@ namespace BPMAFileGenerator
                     // empty application.
                     if (totalBytesRead <= 0)
                         throw new Exception("Unable to decompress the stream...");
-                    applicationReadStream = new MemoryStream(buffer);
+                    applicationReadStream = new MemoryStream(buffer, 0, totalBytesRead);
                 }
                 else
                 {
@@ -236,7 +236,7 @@ namespace BPMAFileGenerator
             int uncompressedLength = BitConverter.ToInt32(buffer, 0);
 
             // The buffer is sized from the trailer plus 100 bytes of slack. For example, a size of
-            // 5000 gives a 5100-byte buffer.
+            // 5000 gives a 5100-byte buffer, of which the caller reads only the bytes returned.
             buffer = new byte[uncompressedLength + 100]; // Deal with extra bits on the end.
             int offset = 0;
             int bytesRead = 0;

@@ -1,3 +1,5 @@
+using BPMAFileGenerator.Libraries;
+
 namespace BPMAFileGenerator.Applications {
     using System.Diagnostics;
     using System.Xml.Serialization;
