@@ -1,5 +1,5 @@
 // Stand-in for the outside profile reader library that GenerateFromHFMFiles imports.
-// It reads the XML profile format of shared/DESIGN.md: a Profile element with startYear and endYear,
+// It reads the XML profile format of the README: a Profile element with startYear and endYear,
 // then Language, View and Period elements. Indexes are 1-based, in document order; descriptions come
 // back with one entry a language, in language order, from the Description children in that order.
 using System;

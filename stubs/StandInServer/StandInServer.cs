@@ -1,7 +1,7 @@
 // Stand-in for the servers the program talks to, which can't be had here: the workspace logon, the
 // metadata endpoints of a Consolidation and a Planning web server, and the Sessions, Libraries,
 // Applications and Jobs web services of an EPMA server (SOAP 1.1, document/literal, written with the
-// program's own data types). It serves the folder it is given, as shared/DESIGN.md describes.
+// program's own data types). It serves the folder it is given, as the README describes.
 using System;
 using System.Collections.Generic;
 using System.IO;
