@@ -174,15 +174,14 @@ namespace BPMAFileGenerator
                     adsStreamWriter.Write(memberSection.ChildName);
                     /* for each member property */
                     NameValueCollection memberProps = memberSection.PairValues as NameValueCollection;
-                    string[] memberPropKeys = memberProps.AllKeys;
+                    // The header's columns after Name, which the member name above fills.
+                    string[] memberPropKeys = validColumns.GetRange(1, validColumns.Count - 1).ToArray();
                     /* Look through all expected properties for matching actual properties to write to file */
                     for (int propIdx = 0; propIdx < memberPropKeys.Length; propIdx++)
                     {
                        
-                        // Values are written in the order of this member's own property keys,
-                        // filtered to the accepted columns. A member without a given column writes
-                        // no empty field for it, so values line up with the header only when each
-                        // member carries the same accepted keys in the header's order.
+                        // Values are written in the header's order, with an empty field for a
+                        // column this member lacks.
                         if (validColumns.Contains(memberPropKeys[propIdx])) /* if column is one we can accept in BPMA import file */
                         {
                             adsStreamWriter.Write(";");
@@ -193,7 +192,7 @@ namespace BPMAFileGenerator
 
                             if (memberPropKeys[propIdx].Equals("MemberFormula"))
                             {
-                                val = memberProps.Get(memberPropKeys[propIdx]);
+                                val = memberProps.Get(memberPropKeys[propIdx]) ?? "";
                                 val = ConvertCarriageReturnsToUnderscore(val);
                             }
                             else
@@ -301,21 +300,11 @@ namespace BPMAFileGenerator
                 string child = vSet.ChildName;
                 adsStreamWriter.Write(parent + ";" + child);
                 NameValueCollection hierProps = vSet.PairValues as NameValueCollection;
-                string[] hierPropNames = hierProps.AllKeys;
-                List<string> correctColumns = new List<string>();
                 /* write out the hierarchy properties map */
-                for (int k = 0; k < hierPropNames.Length; k++)
+                foreach (string hierColName in finalHierSectionColumns)
                 {
-                    if (!OmmitFromHierSectionColumns.Contains(hierPropNames[k]))
-                    {
-                        correctColumns.Add(hierPropNames[k]);
-                    }
-                }
-                foreach (string hierColName in correctColumns)
-                {
-                    // Values follow this member's own key order after removing the omitted
-                    // columns. The header row was built from the dimension's column list, so the
-                    // two line up only when the key orders match.
+                    // Values follow the header's columns, with an empty field for a column this
+                    // member lacks.
                     adsStreamWriter.Write(";");
                     string colval = hierProps.Get(hierColName);
                     adsStreamWriter.Write(colval);
@@ -389,7 +378,7 @@ namespace BPMAFileGenerator
         }
         private void RecurseHierarchy(XPathNodeIterator iter, string parentName, string dimName, List<MemberSection> listOfMemberSections, List<HierarchySection> listOfHierSections)
         {
-            List<string> memberSectionColumns = new List<string>();
+            List<string> memberSectionColumns = MemberSectionColumns.ContainsKey(dimName) ? MemberSectionColumns[dimName] : new List<string>();
             XPathNavigator current = iter.Current;
             while (iter.MoveNext())
             {
@@ -416,12 +405,12 @@ namespace BPMAFileGenerator
                 XPathNavigator nav3 = nav.Clone();
                 XPathNodeIterator iterNoChildWhereMemHasChild = nav3.SelectChildren("Member", "");
                 XPathNavigator nav2 = nav.Clone();
-                // The first child node is skipped, because MoveToNext is called before anything is
-                // read.
-                nav2.MoveToFirstChild();
+                // Every child is read. The Name child repeats the name attribute and is left out
+                // through MemberExceptionColumns.
+                bool isProperty = nav2.MoveToFirstChild();
                 /* Note that this while loop, gets all the properties of a member
                  * and creates the member's section in a BPMA file */
-                while (nav2.MoveToNext())
+                while (isProperty)
                 {
                     if (!MemberExceptionColumns.Contains(nav2.Name))
                     {
@@ -431,6 +420,7 @@ namespace BPMAFileGenerator
                             memberSectionColumns.Add(nav2.Name);
                         }
                     }
+                    isProperty = nav2.MoveToNext();
                 }
                 // The key is dimension:parent:child. Dictionary.Add throws if the same parent and
                 // child pair occurs twice within one dimension.
@@ -448,9 +438,8 @@ namespace BPMAFileGenerator
                         listOfMemberSections.Add(memSectionFlat);
                     }
                 }
-                // Only the first column list registered for a dimension is kept. Each recursion
-                // level builds its own memberSectionColumns, so a property name is added to the
-                // kept list only while that registering level is still walking its own members.
+                // The top level registers its column list, and the deeper levels add to that
+                // same list.
                 if (!MemberSectionColumns.ContainsKey(dimName))
                 {
                     MemberSectionColumns.Add(dimName, memberSectionColumns);
@@ -486,7 +475,7 @@ namespace BPMAFileGenerator
         /// </summary>
         private void RecurseHierarchyModified(XPathNodeIterator iter, string parentName, string dimName, List<MemberSection> listOfMemberSections, List<HierarchySection> listOfHierSections)
         {
-            List<string> memberSectionColumns = new List<string>();
+            List<string> memberSectionColumns = MemberSectionColumns.ContainsKey(dimName) ? MemberSectionColumns[dimName] : new List<string>();
             XPathNavigator current = iter.Current;
             while (iter.MoveNext())
             {
@@ -521,10 +510,10 @@ namespace BPMAFileGenerator
                 XPathNavigator nav3 = nav.Clone();
                 XPathNodeIterator iterNoChildWhereMemHasChild = nav3.SelectChildren("Member", "");
                 XPathNavigator nav2 = nav.Clone();
-                // The first child node is skipped, because MoveToNext is called before anything is
-                // read. Properties are taken only from the second child onward.
-                nav2.MoveToFirstChild();
-                while (nav2.MoveToNext())
+                // Every child is read. The Name child repeats the name attribute and is left out
+                // through MemberExceptionColumns.
+                bool isProperty = nav2.MoveToFirstChild();
+                while (isProperty)
                 {
                     if (!MemberExceptionColumns.Contains(nav2.Name))
                     {
@@ -534,6 +523,7 @@ namespace BPMAFileGenerator
                             memberSectionColumns.Add(nav2.Name);
                         }
                     }
+                    isProperty = nav2.MoveToNext();
                 }
                 // The key is dimension:parent:child, for example "Account:#root:Assets".
                 // Dictionary.Add throws if the same parent and child pair occurs twice within one
@@ -557,9 +547,8 @@ namespace BPMAFileGenerator
                         }
                     }
                 }
-                // Only the first column list registered for a dimension is kept. Each recursion
-                // level builds its own memberSectionColumns, so a property name is added to the
-                // kept list only while that registering level is still walking its own members.
+                // The top level registers its column list, and the deeper levels add to that
+                // same list.
                 if (!MemberSectionColumns.ContainsKey(dimName))
                 {
                     MemberSectionColumns.Add(dimName, memberSectionColumns);
@@ -610,8 +599,10 @@ namespace BPMAFileGenerator
                     string property = das.Property;
                     // BPMAValidPropArrayProp is a string, so this is a substring test: a property
                     // is accepted when its whole text occurs inside "Alias", which includes
-                    // "Alias" itself and any shorter piece such as "lia".
-                    if (BPMAValidPropArrayProp.Contains(property))
+                    // "Alias" itself and any shorter piece such as "lia". Once a dimension's array
+                    // is stored, a further accepted association is passed over: it would find the
+                    // same nodes again.
+                    if (BPMAValidPropArrayProp.Contains(property) && !PropertyArrayDictionary.ContainsKey(dimName))
                     {
                         //get the descendant navigator that is the same name as the property
                         XPathNodeIterator iter = PropertyArrayNavigator.SelectDescendants(property, "", false);
@@ -802,12 +793,12 @@ namespace BPMAFileGenerator
 
             }
             firstChild.MoveToFirstChild();
-            // The first child's value is recorded only when its name is not yet a column. This
-            // differs from the loop below, which records every sibling's value.
-            if (!MasterDimensionColumns.Contains(firstChild.Name.ToLower()))
+            // The first child's value is recorded unless this dimension already holds it, as it
+            // holds the name from the attribute above.
+            if (NameValuePairs.Get(firstChild.Name.ToLower()) == null)
             {
                 NameValuePairs.Add(firstChild.Name.ToLower(), firstChild.Value);
-                if (!DimensionExceptionColumns.Contains(firstChild.Name.ToLower()))
+                if (!MasterDimensionColumns.Contains(firstChild.Name.ToLower()) && !DimensionExceptionColumns.Contains(firstChild.Name.ToLower()))
                 {
                     MasterDimensionColumns.Add(firstChild.Name.ToLower());
                 }
@@ -854,8 +845,10 @@ namespace BPMAFileGenerator
         /// </summary>
         private void InitializeMemberExceptionColumns()
         {
-            // Alias values are excluded as member columns. They are written through the property
-            // array section instead.
+            // The Name child repeats the name attribute, which fills the Name column. Alias values
+            // are excluded as member columns. They are written through the property array section
+            // instead.
+            MemberExceptionColumns.Add("Name");
             MemberExceptionColumns.Add("Alias");
             MemberExceptionColumns.Add("Member");
             MemberExceptionColumns.Add("AttributeMember");

@@ -37,6 +37,25 @@ namespace BPMAFileGenerator.Tests
         }
 
         [Fact]
+        public void Generic_DifferingPropertiesStayUnderTheirColumns()
+        {
+            Run run = Epma("password", "Irregular", "");
+
+            Assert.Equal(0, run.ExitCode);
+            Assert.Equal(String.Join("\n", new[]
+            {
+                "!FILE_FORMAT=ADS", "!VERSION=1.0", "", "!Section=Dimensions", "",
+                "'name;dimensionclass", "Entity;Entity", "Product;Generic", "",
+                "!Section=DimensionAssociations", "'BaseDimension;Property;TargetDimension", "Entity;Alias;Alias", "Entity;Alias;Alias2", "", "",
+                "!Members=Entity", "'Name;Description;MemberFormula", "East;East region;", "Boston;Boston office;East*2", "",
+                "!Hierarchies=Entity", "'Parent;Child;DataStorage;Consolidation", "#root;East;StoreData;", "East;Boston;;+", "",
+                "!PropertyArray=Entity", "'Property;Name;Key;Value", "Alias;East;Default;Eastern", "Alias;Boston;Default;Hub", "",
+                "!Members=Product", "'Name;Description", "Bikes;All bikes", "",
+                "!Hierarchies=Product", "'Parent;Child", "#root;Bikes", ""
+            }), String.Join("\n", run.Lines));
+        }
+
+        [Fact]
         public void Consolidation_IsWrittenThroughItsStylesheet()
         {
             Run run = Epma("password", "Corp", "C_");

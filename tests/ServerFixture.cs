@@ -9,7 +9,8 @@ namespace BPMAFileGenerator.Tests
 {
     /// <summary>
     /// The stand-in server on a free port, serving a copy of stubs/data with applications added that
-    /// are large enough to arrive compressed, and one of a class the program doesn't support.
+    /// are large enough to arrive compressed, one of a class the program doesn't support, and one whose
+    /// dimensions and members carry differing properties.
     /// </summary>
     public class ServerFixture : IDisposable
     {
@@ -39,6 +40,7 @@ namespace BPMAFileGenerator.Tests
             File.WriteAllText(Path.Combine(m_folder, "consolidation", "Big.xml"), metadata + "</Dimension></Metadata>");
             File.WriteAllText(Path.Combine(m_folder, "epma", "Big.xml"), export + "</Member></Dimension></Application>\n");
             File.WriteAllText(Path.Combine(m_folder, "epma", "Cube.xml"), "<Application name=\"Cube\" class=\"Essbase Analytics\"/>");
+            File.Copy(Run.Data("Irregular.xml"), Path.Combine(m_folder, "epma", "Irregular.xml"));
 
             // the program leaves its logon and metadata responses open, which a one-run process never
             // notices, but runs in one test process would otherwise wait on the two connections a host gets...
