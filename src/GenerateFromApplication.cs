@@ -117,9 +117,10 @@ namespace BPMAFileGenerator
                     if (contentType.Contains("x-gzip"))
                     {
                         // stream is in compressed format...
-                        FileStream outputFileStream = new FileStream(inputFileName, FileMode.OpenOrCreate, FileAccess.Write);
-                        CopyStream(responseStream, outputFileStream);
-                        outputFileStream.Close();
+                        using (FileStream outputFileStream = new FileStream(inputFileName, FileMode.OpenOrCreate, FileAccess.Write))
+                        {
+                            CopyStream(responseStream, outputFileStream);
+                        }
 
                         FileStream FileStream = new FileStream(outputFileName, FileMode.OpenOrCreate, FileAccess.Write);
                         FileStream.Close();
@@ -144,6 +145,10 @@ namespace BPMAFileGenerator
                         message = "Unable to get metadata. Please check the web URL, application name, and application server.";
                     throw exception;
                 }
+                finally
+                {
+                    webResponse.Close();
+                }
 
                 // generate output file...
                 try
@@ -151,14 +156,13 @@ namespace BPMAFileGenerator
                     XslCompiledTransform xslTransformObject = new XslCompiledTransform();
                     xslTransformObject.Load(theStylesheetName);
 
-                    StreamWriter outputFileStream = new StreamWriter(bpmaImportFileName, false, Encoding.Unicode);
+                    using (StreamWriter outputFileStream = new StreamWriter(bpmaImportFileName, false, Encoding.Unicode))
+                    {
+                        XsltArgumentList xsltArguments = new XsltArgumentList();
+                        xsltArguments.AddParam("dimensionPrefix", "", dimensionPrefix);
 
-                    XsltArgumentList xsltArguments = new XsltArgumentList();
-                    xsltArguments.AddParam("dimensionPrefix", "", dimensionPrefix);
-
-                    xslTransformObject.Transform(xmlDocument, xsltArguments, outputFileStream);
-
-                    outputFileStream.Close();
+                        xslTransformObject.Transform(xmlDocument, xsltArguments, outputFileStream);
+                    }
                     bpmaFileGenerator.AddStatus(StatusType.Information, "Generating BPMA file", "Generating the BPMA import file completed!");
                 }
                 catch (Exception exception)
@@ -209,6 +213,7 @@ namespace BPMAFileGenerator
             XmlDocument xmlDocument = new XmlDocument();
             xmlDocument.XmlResolver = null;
             xmlDocument.Load(receiveStream);
+            response.Close();
 
             XmlNode responseNode = xmlDocument.SelectSingleNode("BpmResponse");
             string type = responseNode.Attributes.GetNamedItem("type").InnerText;

@@ -34,6 +34,7 @@ namespace BPMAFileGenerator
             // Inverted result: true means the import file was not generated. Every failure is
             // caught below and reported through AddStatus instead of being rethrown.
             Boolean bErrorRaised = false;
+            StreamWriter bpmaImportFileStream = null;
 
             try
             {
@@ -92,7 +93,7 @@ namespace BPMAFileGenerator
                 // 
                 // create the schema document
                 //
-                StreamWriter bpmaImportFileStream = new StreamWriter(this.bpmaImportFileName, false, System.Text.Encoding.Unicode);
+                bpmaImportFileStream = new StreamWriter(this.bpmaImportFileName, false, System.Text.Encoding.Unicode);
 
                 // Master and Generic exports are converted in code. The remaining types go through
                 // a per-type XSLT file.
@@ -132,8 +133,7 @@ namespace BPMAFileGenerator
                     myTransform.Transform(input, arg, bpmaImportFileStream);
                 }
 
-                // Closed only on success. If an exception is thrown, the writer is not closed
-                // here.
+                // Closed here on success, and by the finally below if an exception is thrown.
                 bpmaImportFileStream.Close();
 
                 bpmaFileGenerator.AddStatus(StatusType.Information, "Generating BPMA file",
@@ -146,6 +146,11 @@ namespace BPMAFileGenerator
                 
                 bpmaFileGenerator.AddStatus(StatusType.Error, "Generating BPMA file",
                     strError);
+            }
+            finally
+            {
+                if (bpmaImportFileStream != null)
+                    bpmaImportFileStream.Close();
             }
 
             return bErrorRaised;

@@ -34,6 +34,7 @@ namespace BPMAFileGenerator
         public bool CreateBPMAImportFile()
 		{
 			bool errorOccured = false;
+            StreamWriter bpmaImportFileStream = null;
             try
             {
                 bool createVocabularyFile = false;
@@ -65,7 +66,7 @@ namespace BPMAFileGenerator
                     createSecurityDimension = false;
                 }
 
-                StreamWriter bpmaImportFileStream = new StreamWriter(bpmaImportFileName, createVocabularyFile, Encoding.Unicode);
+                bpmaImportFileStream = new StreamWriter(bpmaImportFileName, createVocabularyFile, Encoding.Unicode);
 
                 WriteDimensionInformationIfNecessary(bpmaImportFileStream, writeFileHeader, createProfileDimensions, createSecurityDimension);
 
@@ -96,6 +97,11 @@ namespace BPMAFileGenerator
                 string message = String.Format("{0} \r\n Details:{1}", "Failed to generate the BPMA import file...", exception.Message);
                 bpmaFileGenerator.AddStatus(StatusType.Error, "Generating BPMA file", message);
 			}	
+            finally
+            {
+                if (bpmaImportFileStream != null)
+                    bpmaImportFileStream.Close();
+            }
 		
 			return errorOccured;
 		}
@@ -133,6 +139,7 @@ namespace BPMAFileGenerator
         private bool ProcessMetadataFile(bool useProfileDimensions, bool useSecurityClassDimension)
         {
             bool errorOccured = false;
+            StreamWriter bpmaImportFileStream = null;
 
             try
             {
@@ -144,7 +151,7 @@ namespace BPMAFileGenerator
 
                 XPathDocument xmlDocument = new XPathDocument(metadataFileName);
 
-                StreamWriter bpmaImportFileStream = new StreamWriter(bpmaImportFileName, false, Encoding.Unicode);
+                bpmaImportFileStream = new StreamWriter(bpmaImportFileName, false, Encoding.Unicode);
 
                 XsltArgumentList xsltArguments = new XsltArgumentList();
                 xsltArguments.AddParam("dimensionPrefix", "", dimensionPrefix);
@@ -171,12 +178,18 @@ namespace BPMAFileGenerator
                 bpmaFileGenerator.AddStatus(StatusType.Error, "Generating BPMA file", message);
 
             }
+            finally
+            {
+                if (bpmaImportFileStream != null)
+                    bpmaImportFileStream.Close();
+            }
             return errorOccured;
         }
 
         private bool ProcessSecurityFile(StreamWriter bpmaImportFileStream, string securityFileName)
         {
             bool errorOccured = false;
+            StreamReader securityFileStream = null;
 
             try
             {
@@ -185,7 +198,7 @@ namespace BPMAFileGenerator
                 bool readSecurityClasses = false;
                 StringCollection securityClasses = new StringCollection();
 
-                StreamReader securityFileStream = new StreamReader(securityFileName);
+                securityFileStream = new StreamReader(securityFileName);
                 while (securityFileStream.Peek() >= 0)
                 {
                     if (readSecurityClasses)
@@ -239,6 +252,11 @@ namespace BPMAFileGenerator
                 string message = String.Format("{0} \r\n Details:{1}", "Failed to generate the BPMA import file...", exception.Message);
                 bpmaFileGenerator.AddStatus(StatusType.Error, "Generating BPMA file", message);
 			}	
+            finally
+            {
+                if (securityFileStream != null)
+                    securityFileStream.Close();
+            }
 		
 			return errorOccured;
 		}
@@ -246,12 +264,12 @@ namespace BPMAFileGenerator
         private bool ProcessProfileFile(StreamWriter bpmaImportFileStream, string profileFileName)
 		{
 			bool errorOccured	= false;
+            System.IO.FileStream profileFileStream = null;
 
             try
             {
                 bpmaFileGenerator.AddStatus(StatusType.Information, "Generating BPMA file", "Generating the BPMA import file for profile...");
 
-                System.IO.FileStream      profileFileStream;
                 profileFileStream = new System.IO.FileStream(profileFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.None);
                 System.IO.BinaryReader    binaryReader      = new System.IO.BinaryReader(profileFileStream);
                 long                      profileFileLength = binaryReader.BaseStream.Length;
@@ -339,6 +357,11 @@ namespace BPMAFileGenerator
                 string message = String.Format("{0} \r\n Details:{1}", "Failed to generate the BPMA import file...", exception.Message);
                 bpmaFileGenerator.AddStatus(StatusType.Error, "Generating BPMA file", message);
             }	
+            finally
+            {
+                if (profileFileStream != null)
+                    profileFileStream.Close();
+            }
 		
 			return errorOccured;
 		}

@@ -42,10 +42,6 @@ namespace BPMAFileGenerator.Tests
             File.WriteAllText(Path.Combine(m_folder, "epma", "Cube.xml"), "<Application name=\"Cube\" class=\"Essbase Analytics\"/>");
             File.Copy(Run.Data("Irregular.xml"), Path.Combine(m_folder, "epma", "Irregular.xml"));
 
-            // the program leaves its logon and metadata responses open, which a one-run process never
-            // notices, but runs in one test process would otherwise wait on the two connections a host gets...
-            ServicePointManager.DefaultConnectionLimit = 100;
-
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
