@@ -166,6 +166,8 @@ namespace BPMAFileGenerator
                 // dictionaries for the same dimension.
                 TempMemSectionDictionary.TryGetValue(sectionDimension, out tempMemberSections);
 
+                // The header's columns after Name, which each member's name fills.
+                string[] memberPropKeys = validColumns.GetRange(1, validColumns.Count - 1).ToArray();
                 /* for each member */
                 for (int k = 0; k < tempMemberSections.Count; k++)
                 {
@@ -174,8 +176,6 @@ namespace BPMAFileGenerator
                     adsStreamWriter.Write(memberSection.ChildName);
                     /* for each member property */
                     NameValueCollection memberProps = memberSection.PairValues as NameValueCollection;
-                    // The header's columns after Name, which the member name above fills.
-                    string[] memberPropKeys = validColumns.GetRange(1, validColumns.Count - 1).ToArray();
                     /* Look through all expected properties for matching actual properties to write to file */
                     for (int propIdx = 0; propIdx < memberPropKeys.Length; propIdx++)
                     {
